@@ -69,7 +69,7 @@ namespace ScreenLog
 
             SetRect( System.Windows.Forms.Screen.PrimaryScreen.Bounds);
 
-            FilePath = Application.StartupPath + "\\SCREEN\\";
+            FilePath = Path.Combine(Application.StartupPath, "SCREEN") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(FilePath))
             {
                 Directory.CreateDirectory(FilePath);
