@@ -49,6 +49,12 @@ namespace ScreenLog.Tests
             return form.Controls[name];
         }
 
+        /// <summary>Clicks 截屏.</summary>
+        protected void Capture()
+        {
+            ((Button)Find("btnScreen")).PerformClick();
+        }
+
         protected static string[] Captures(string pattern = "*.png")
         {
             return Directory.GetFiles(ScreenFolder, pattern).OrderBy(f => f).ToArray();

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,6 +23,41 @@ namespace ScreenLog.Tests
 
             Assert.Equal("查看 (1)", Find("btnView").Text);
             Assert.Single(Captures());
+        }
+
+        [Fact]
+        public void FullScreenCapturesAreNumberedPngsOfTheScreen()
+        {
+            var bounds = Screen.PrimaryScreen.Bounds;
+            Capture();
+            Assert.False(Find("btnZip").Enabled);
+            Capture();
+
+            Assert.True(Find("btnZip").Enabled);
+            Assert.Equal("查看 (2)", Find("btnView").Text);
+            var files = Captures();
+            Assert.Equal(2, files.Length);
+            Assert.Matches(@"^\d+_01\.png$", Path.GetFileName(files[0]));
+            Assert.Matches(@"^\d+_02\.png$", Path.GetFileName(files[1]));
+            foreach (var file in files)
+            {
+                using (var image = Image.FromFile(file))
+                {
+                    Assert.Equal(bounds.Size, image.Size);
+                }
+            }
+        }
+
+        [Fact]
+        public void FailedCaptureSaysSoAndEnablesTheButtonAgain()
+        {
+            Directory.Delete(ScreenFolder, true);
+            var texts = AnswerMessageBoxes(DialogResult.OK, Capture);
+
+            Assert.Single(texts);
+            Assert.StartsWith("截图失败！", texts[0]);
+            Assert.True(Find("btnScreen").Enabled);
+            Assert.Equal("截 屏", Find("btnScreen").Text);
         }
     }
 }
