@@ -49,6 +49,13 @@ namespace ScreenLog.Tests
             return form.Controls[name];
         }
 
+        /// <summary>The region label's text for the whole primary screen.</summary>
+        protected static string FullScreen()
+        {
+            var bounds = Screen.PrimaryScreen.Bounds;
+            return string.Format("X:0  Y:0  W:{0}  H:{1}", bounds.Width, bounds.Height);
+        }
+
         /// <summary>Clicks 截屏.</summary>
         protected void Capture()
         {

@@ -10,9 +10,8 @@ namespace ScreenLog.Tests
         [Fact]
         public void StartRegistersPrintScreenAndShowsTheWholeScreen()
         {
-            var bounds = Screen.PrimaryScreen.Bounds;
             Assert.Equal("[PrintScreen]", Find("lblKey").Text);
-            Assert.Equal(string.Format("X:0  Y:0  W:{0}  H:{1}", bounds.Width, bounds.Height), Find("lblRect").Text);
+            Assert.Equal(FullScreen(), Find("lblRect").Text);
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace ScreenLog.Tests
         }
 
         [Fact]
-        public void DraggedRegionIsWhatIsCaptured()
+        public void DraggedRegionIsCapturedUntilFullScreenClosesTheSelection()
         {
             var select = Select();
             Drag(200, 200, 500, 400);
@@ -35,25 +35,27 @@ namespace ScreenLog.Tests
             {
                 Assert.Equal(new Size(300, 200), image.Size);
             }
-        }
-
-        [Fact]
-        public void ClickWithoutDragKeepsTheRegionAndFullScreenClosesTheSelection()
-        {
-            var select = Select();
-            Drag(200, 200, 500, 400);
-            ((Button)select.Controls["btnOk"]).PerformClick();
-            Xdotool("mousemove 700 600 click 1");
-            ((Button)select.Controls["btnOk"]).PerformClick();
-            Pump(200);
-            Assert.Equal("X:200  Y:200  W:300  H:200", Find("lblRect").Text);
 
             ((RadioButton)Find("radioScreen")).PerformClick();
             Pump(200);
-
-            var bounds = Screen.PrimaryScreen.Bounds;
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmSelect);
-            Assert.Equal(string.Format("X:0  Y:0  W:{0}  H:{1}", bounds.Width, bounds.Height), Find("lblRect").Text);
+            Assert.Equal(FullScreen(), Find("lblRect").Text);
+        }
+
+        [Fact]
+        public void ClickWithoutDragKeepsTheRegion()
+        {
+            var select = Select();
+            Drag(200, 200, 500, 400);
+            Xdotool("mousemove 700 600");
+            Xdotool("click 1");
+            Assert.Equal(new Rectangle(700, 600, 0, 0), select.Controls["divSelect"].Bounds);
+
+            ((Button)select.Controls["btnOk"]).PerformClick();
+            Pump(200);
+
+            Assert.Equal(FullScreen(), Find("lblRect").Text);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is frmSelect);
         }
     }
 }
