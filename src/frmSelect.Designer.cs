@@ -50,9 +50,9 @@ namespace ScreenLog
             this.divSelect.TabIndex = 0;
             this.divSelect.Visible = false;
             this.divSelect.DoubleClick += new System.EventHandler(this.divSelect_DoubleClick);
-            this.divSelect.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Main_MouseMove);
-            this.divSelect.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseDown);
-            this.divSelect.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseUp);
+            this.divSelect.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
+            this.divSelect.MouseDown += new System.Windows.Forms.MouseEventHandler(this.divSelect_MouseDown);
+            this.divSelect.MouseUp += new System.Windows.Forms.MouseEventHandler(this.divSelect_MouseUp);
             // 
             // label2
             // 
@@ -73,7 +73,7 @@ namespace ScreenLog
             this.btnOk.TabIndex = 0;
             this.btnOk.Text = "完 成";
             this.btnOk.UseVisualStyleBackColor = true;
-            this.btnOk.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Main_MouseMove);
+            this.btnOk.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // label1
@@ -87,7 +87,7 @@ namespace ScreenLog
             this.label1.Size = new System.Drawing.Size(57, 16);
             this.label1.TabIndex = 1;
             this.label1.Text = "坐标位置";
-            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Main_MouseMove);
+            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
             // 
             // divBack
             // 
@@ -139,11 +139,11 @@ namespace ScreenLog
             this.Text = "Form3";
             this.TopMost = true;
             this.TransparencyKey = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.Load += new System.EventHandler(this.Form3_Load);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form3_MouseUp);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form3_MouseDown);
+            this.Load += new System.EventHandler(this.frmSelect_Load);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSelect_FormClosing);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Main_MouseMove);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
             this.divBack.ResumeLayout(false);
             this.divBorder.ResumeLayout(false);
             this.ResumeLayout(false);

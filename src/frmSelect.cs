@@ -19,7 +19,7 @@ namespace ScreenLog
 
         Form frmParent = null;
  
-        private void Form3_Load(object sender, EventArgs e)
+        private void frmSelect_Load(object sender, EventArgs e)
         {
             var rect = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             this.Location = new Point(0,0);
@@ -27,7 +27,7 @@ namespace ScreenLog
             this.Height = rect.Height;
         }
 
-        private void Main_MouseMove(object sender, MouseEventArgs e)
+        private void frmSelect_MouseMove(object sender, MouseEventArgs e)
         {
             int X = System.Windows.Forms.Control.MousePosition.X;
             int Y = System.Windows.Forms.Control.MousePosition.Y;
@@ -132,7 +132,7 @@ namespace ScreenLog
             label2.Text = string.Format("x:{0} y:{1} w:{2} h:{3}", divSelect.Left, divSelect.Top, divSelect.Width, divSelect.Height);
         }
 
-        private void Form3_MouseDown(object sender, MouseEventArgs e)
+        private void frmSelect_MouseDown(object sender, MouseEventArgs e)
         {
             startPoint = Control.MousePosition;
             Point point = this.PointToClient(Control.MousePosition);
@@ -149,17 +149,17 @@ namespace ScreenLog
             divBack.Visible = false;
         }
 
-        private void Form3_MouseUp(object sender, MouseEventArgs e)
+        private void frmSelect_MouseUp(object sender, MouseEventArgs e)
         {
             moveType = 0;
         }
 
-        private void panel1_MouseUp(object sender, MouseEventArgs e)
+        private void divSelect_MouseUp(object sender, MouseEventArgs e)
         {
             moveType = 0;
         }
 
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
+        private void divSelect_MouseDown(object sender, MouseEventArgs e)
         {
             oldRect=new Rectangle(divSelect.Location, divSelect.Size);
             startPoint = Control.MousePosition;
