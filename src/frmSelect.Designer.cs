@@ -29,9 +29,9 @@ namespace ScreenLog
         private void InitializeComponent()
         {
             this.divSelect = new System.Windows.Forms.Panel();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblSelection = new System.Windows.Forms.Label();
             this.btnOk = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblPosition = new System.Windows.Forms.Label();
             this.divBack = new System.Windows.Forms.Panel();
             this.divBorder = new System.Windows.Forms.Panel();
             this.divWork = new System.Windows.Forms.Panel();
@@ -54,15 +54,15 @@ namespace ScreenLog
             this.divSelect.MouseDown += new System.Windows.Forms.MouseEventHandler(this.divSelect_MouseDown);
             this.divSelect.MouseUp += new System.Windows.Forms.MouseEventHandler(this.divSelect_MouseUp);
             // 
-            // label2
+            // lblSelection
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.Transparent;
-            this.label2.Location = new System.Drawing.Point(68, 35);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(65, 12);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "选择区域：";
+            this.lblSelection.AutoSize = true;
+            this.lblSelection.BackColor = System.Drawing.Color.Transparent;
+            this.lblSelection.Location = new System.Drawing.Point(68, 35);
+            this.lblSelection.Name = "lblSelection";
+            this.lblSelection.Size = new System.Drawing.Size(65, 12);
+            this.lblSelection.TabIndex = 1;
+            this.lblSelection.Text = "选择区域：";
             // 
             // btnOk
             // 
@@ -76,18 +76,18 @@ namespace ScreenLog
             this.btnOk.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
-            // label1
+            // lblPosition
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.ForeColor = System.Drawing.Color.Blue;
-            this.label1.Location = new System.Drawing.Point(12, 9);
-            this.label1.Name = "label1";
-            this.label1.Padding = new System.Windows.Forms.Padding(2);
-            this.label1.Size = new System.Drawing.Size(57, 16);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "坐标位置";
-            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
+            this.lblPosition.AutoSize = true;
+            this.lblPosition.BackColor = System.Drawing.Color.Transparent;
+            this.lblPosition.ForeColor = System.Drawing.Color.Blue;
+            this.lblPosition.Location = new System.Drawing.Point(12, 9);
+            this.lblPosition.Name = "lblPosition";
+            this.lblPosition.Padding = new System.Windows.Forms.Padding(2);
+            this.lblPosition.Size = new System.Drawing.Size(57, 16);
+            this.lblPosition.TabIndex = 1;
+            this.lblPosition.Text = "坐标位置";
+            this.lblPosition.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmSelect_MouseMove);
             // 
             // divBack
             // 
@@ -127,8 +127,8 @@ namespace ScreenLog
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(549, 414);
             this.Controls.Add(this.divBack);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblPosition);
+            this.Controls.Add(this.lblSelection);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.divSelect);
             this.DoubleBuffered = true;
@@ -155,8 +155,8 @@ namespace ScreenLog
 
         private System.Windows.Forms.Panel divSelect;
         private System.Windows.Forms.Button btnOk;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblPosition;
+        private System.Windows.Forms.Label lblSelection;
         private System.Windows.Forms.Panel divBack;
         private System.Windows.Forms.Panel divBorder;
         private System.Windows.Forms.Panel divWork;

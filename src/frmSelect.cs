@@ -128,8 +128,8 @@ namespace ScreenLog
                 }
             }
 
-            label1.Text = string.Format("坐标：{0},{1}", X, Y);
-            label2.Text = string.Format("x:{0} y:{1} w:{2} h:{3}", divSelect.Left, divSelect.Top, divSelect.Width, divSelect.Height);
+            lblPosition.Text = string.Format("坐标：{0},{1}", X, Y);
+            lblSelection.Text = string.Format("x:{0} y:{1} w:{2} h:{3}", divSelect.Left, divSelect.Top, divSelect.Width, divSelect.Height);
         }
 
         private void frmSelect_MouseDown(object sender, MouseEventArgs e)
